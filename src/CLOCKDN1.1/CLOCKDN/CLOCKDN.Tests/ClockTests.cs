@@ -77,6 +77,36 @@ namespace CLOCKDN.Tests
             return bmp;
         }
 
+        /// <summary>
+        /// 時計の右クリックメニューから「設定」を開き、開いたダイアログに act を行う
+        /// </summary>
+        private static void WithSettingDialog(LayeredWindowForm clock, Action<SettingForm> act)
+        {
+            Exception error = null;
+            using (Timer timer = new Timer())
+            {
+                timer.Interval = 200;
+                timer.Tick += (s, e) =>
+                {
+                    SettingForm dialog = Application.OpenForms.OfType<SettingForm>().FirstOrDefault();
+                    if (dialog == null || !dialog.Visible) return;
+                    timer.Stop();
+                    try
+                    {
+                        act(dialog);
+                    }
+                    catch (Exception ex)
+                    {
+                        error = ex;
+                        dialog.Close();
+                    }
+                };
+                timer.Start();
+                clock.ContextMenuStrip.Items["settingToolStripMenuItem"].PerformClick();
+            }
+            if (error != null) throw error;
+        }
+
         [Fact]
         public void ClockDrawsTheTimeInItsColour()
         {
@@ -119,6 +149,101 @@ namespace CLOCKDN.Tests
                 clock.Mouse("move", MouseButtons.Right, 50, 50);
                 Assert.Equal(new Point(120, 115), clock.Location);
             }
+        }
+
+        [Fact]
+        public void SettingsOkAppliesEverythingToTheClock()
+        {
+            using (LayeredWindowForm clock = new LayeredWindowForm())
+            {
+                clock.Show();
+                int widthBefore = clock.Width;
+                WithSettingDialog(clock, dialog =>
+                {
+                    ListBox fonts = Find<ListBox>(dialog, "FontNameListBox");
+                    Assert.Equal(new InstalledFontCollection().Families.Length, fonts.Items.Count);
+                    Assert.Equal(13, Find<ListBox>(dialog, "FormatListBox").SelectedIndex);
+
+                    Find<TrackBar>(dialog, "FontSizetrackBar").Value = 30;
+                    Find<CheckBox>(dialog, "checkBoxFontBold").Checked = true;
+                    Find<CheckBox>(dialog, "GradationCheckBox").Checked = true;
+                    Find<RadioButton>(dialog, "radioButtonYOKO").Checked = true;
+                    Find<ListBox>(dialog, "FormatListBox").SelectedIndex = 3;
+                    Assert.Equal("", Find<Label>(dialog, "WaningMessage").Text);
+                    Find<Button>(dialog, "OKButton").PerformClick();
+                });
+
+                Assert.True(clock.Width > widthBefore * 2);
+                using (Bitmap bmp = Capture(clock))
+                {
+                    Assert.True(CountNear(bmp, Color.Green, false) > 20);
+                    Assert.True(CountNear(bmp, Color.Yellow, true) > 20);
+                    Assert.Equal(0, CountNear(bmp, Color.Yellow, false));
+                }
+
+                WithSettingDialog(clock, dialog =>
+                {
+                    Assert.Equal(3, Find<ListBox>(dialog, "FormatListBox").SelectedIndex);
+                    Assert.Equal(30, Find<TrackBar>(dialog, "FontSizetrackBar").Value);
+                    Assert.True(Find<CheckBox>(dialog, "checkBoxFontBold").Checked);
+                    Assert.False(Find<CheckBox>(dialog, "checkBoxFontItalic").Checked);
+                    Assert.True(dialog.Grade);
+                    Assert.False(dialog.Tate);
+                    Find<Button>(dialog, "Cancel").PerformClick();
+                });
+            }
+        }
+
+        [Fact]
+        public void SettingsCancelLeavesTheClockUnchanged()
+        {
+            using (LayeredWindowForm clock = new LayeredWindowForm())
+            {
+                clock.Show();
+                Size sizeBefore = clock.Size;
+                WithSettingDialog(clock, dialog =>
+                {
+                    Find<CheckBox>(dialog, "checkBoxFontItalic").Checked = true;
+                    Find<ListBox>(dialog, "FormatListBox").SelectedIndex = 0;
+                    Find<Button>(dialog, "Cancel").PerformClick();
+                });
+
+                Assert.Equal(sizeBefore, clock.Size);
+                WithSettingDialog(clock, dialog =>
+                {
+                    Assert.Equal(13, Find<ListBox>(dialog, "FormatListBox").SelectedIndex);
+                    Assert.False(Find<CheckBox>(dialog, "checkBoxFontItalic").Checked);
+                    dialog.Close();
+                });
+            }
+        }
+
+        [Fact]
+        public void PreviewWarnsOfAWrongFormatAndStillDrawsTheTime()
+        {
+            using (SettingForm dialog = new SettingForm())
+            {
+                Dictionary<int, FontFamily> fontSet = new Dictionary<int, FontFamily>();
+                fontSet.Add(0, FontFamily.GenericSansSerif);
+                dialog.FontSet = fontSet;
+                dialog.FontData = new Font(FontFamily.GenericSansSerif, 20F);
+                dialog.TextData = "%";
+                dialog.Show();
+                using (Bitmap bmp = Capture(Find<PictureBox>(dialog, "PreviewPicture")))
+                {
+                    Assert.Equal("書式が間違っています。", Find<Label>(dialog, "WaningMessage").Text);
+                    Assert.True(CountNear(bmp, Color.Green, false) > 20);
+                }
+            }
+        }
+
+        [Fact]
+        public void ExitMenuClosesTheClock()
+        {
+            LayeredWindowForm clock = new LayeredWindowForm();
+            clock.Show();
+            clock.ContextMenuStrip.Items["exitToolStripMenuItem"].PerformClick();
+            Assert.True(clock.IsDisposed);
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
@@ -71,6 +72,49 @@ namespace CLOCKDN
         {
             this.adjustSize();
             this.Invalidate();
+        }
+
+        /// <summary>
+        /// 「設定」メニュー：設定ダイアログを開き、OKなら設定を反映する
+        /// </summary>
+        private void settingToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (SettingForm form = new SettingForm())
+            {
+                Dictionary<int, FontFamily> fontSet = new Dictionary<int, FontFamily>();
+                FontFamily[] families = new System.Drawing.Text.InstalledFontCollection().Families;
+                for (int i = 0; i < families.Length; i++)
+                {
+                    fontSet.Add(i, families[i]);
+                }
+                form.FontSet = fontSet;
+                form.FontData = this.font;
+                form.TextData = this.formatText;
+                form.colorDataFrom = this.colorFrom;
+                form.colorDataTo = this.colorTo;
+                form.Grade = this.grade;
+                form.Tate = this.tate;
+
+                if (form.ShowDialog(this) == DialogResult.OK)
+                {
+                    this.font = form.FontData;
+                    this.formatText = form.TextData;
+                    this.colorFrom = form.colorDataFrom;
+                    this.colorTo = form.colorDataTo;
+                    this.grade = form.Grade;
+                    this.tate = form.Tate;
+                    this.adjustSize();
+                    this.Invalidate();
+                }
+            }
+        }
+
+        /// <summary>
+        /// 「終了」メニュー：時計を閉じてプログラムを終える
+        /// </summary>
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.Close();
         }
 
         #region Dragドロップ
