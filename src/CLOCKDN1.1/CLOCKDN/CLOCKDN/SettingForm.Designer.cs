@@ -64,7 +64,7 @@ namespace CLOCKDN
             this.FontNameListBox.Name = "FontNameListBox";
             this.FontNameListBox.Size = new System.Drawing.Size(177, 148);
             this.FontNameListBox.TabIndex = 4;
-            this.FontNameListBox.DrawItem += new System.Windows.Forms.DrawItemEventHandler(listBox1_DrawItem);
+            this.FontNameListBox.DrawItem += new System.Windows.Forms.DrawItemEventHandler(FontNameListBox_DrawItem);
             this.FontNameListBox.SelectedIndexChanged += new System.EventHandler(changeFormatPorcess);
             // 
             // labelFontName
@@ -104,10 +104,10 @@ namespace CLOCKDN
             this.PreviewPicture.Size = new System.Drawing.Size(352, 148);
             this.PreviewPicture.TabIndex = 7;
             this.PreviewPicture.TabStop = false;
-            this.PreviewPicture.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pictureBox1_MouseMove);
-            this.PreviewPicture.MouseDown += new System.Windows.Forms.MouseEventHandler(this.pictureBox1_MouseDown);
-            this.PreviewPicture.Paint += new System.Windows.Forms.PaintEventHandler(this.pictureBox1_Paint);
-            this.PreviewPicture.MouseUp += new System.Windows.Forms.MouseEventHandler(this.pictureBox1_MouseUp);
+            this.PreviewPicture.MouseMove += new System.Windows.Forms.MouseEventHandler(this.PreviewPicture_MouseMove);
+            this.PreviewPicture.MouseDown += new System.Windows.Forms.MouseEventHandler(this.PreviewPicture_MouseDown);
+            this.PreviewPicture.Paint += new System.Windows.Forms.PaintEventHandler(this.PreviewPicture_Paint);
+            this.PreviewPicture.MouseUp += new System.Windows.Forms.MouseEventHandler(this.PreviewPicture_MouseUp);
             // 
             // labelPreview
             // 
@@ -136,7 +136,7 @@ namespace CLOCKDN
             this.ColorPictureFrom.Size = new System.Drawing.Size(13, 18);
             this.ColorPictureFrom.TabIndex = 16;
             this.ColorPictureFrom.TabStop = false;
-            this.ColorPictureFrom.Click += new System.EventHandler(this.pictureBox2_Click);
+            this.ColorPictureFrom.Click += new System.EventHandler(this.ColorPictureFrom_Click);
             // 
             // formatTextString
             // 
@@ -204,7 +204,7 @@ namespace CLOCKDN
             this.FormatListBox.Name = "FormatListBox";
             this.FormatListBox.Size = new System.Drawing.Size(350, 124);
             this.FormatListBox.TabIndex = 18;
-            this.FormatListBox.SelectedIndexChanged += new System.EventHandler(this.listBox2_SelectedIndexChanged);
+            this.FormatListBox.SelectedIndexChanged += new System.EventHandler(this.FormatListBox_SelectedIndexChanged);
             // 
             // FontSizetrackBar
             // 
@@ -239,7 +239,7 @@ namespace CLOCKDN
             this.ColorPictureTo.Size = new System.Drawing.Size(13, 18);
             this.ColorPictureTo.TabIndex = 22;
             this.ColorPictureTo.TabStop = false;
-            this.ColorPictureTo.Click += new System.EventHandler(this.pictureBox1_Click);
+            this.ColorPictureTo.Click += new System.EventHandler(this.ColorPictureTo_Click);
             // 
             // GradationCheckBox
             // 

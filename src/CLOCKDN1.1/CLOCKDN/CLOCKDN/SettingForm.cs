@@ -133,7 +133,7 @@ namespace CLOCKDN
         /// <summary>
         /// ListBoxの各項目を描画する
         /// </summary>
-        private void listBox1_DrawItem(object sender, DrawItemEventArgs e)
+        private void FontNameListBox_DrawItem(object sender, DrawItemEventArgs e)
         {
             if (e.Index == -1)
                 return;
@@ -272,7 +272,7 @@ namespace CLOCKDN
             this.Close();
         }
 
-        private void pictureBox1_Paint(object sender, PaintEventArgs e)
+        private void PreviewPicture_Paint(object sender, PaintEventArgs e)
         {
             Graphics g = e.Graphics;
             g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAliasGridFit;
@@ -356,13 +356,13 @@ namespace CLOCKDN
         System.Drawing.Point dragAndDropPoint;
         bool IsMouseDown;
 
-        private void pictureBox1_MouseDown(object sender, MouseEventArgs e)
+        private void PreviewPicture_MouseDown(object sender, MouseEventArgs e)
         {
             this.IsMouseDown = true;
             this.dragAndDropPoint = e.Location;
         }
 
-        private void pictureBox1_MouseMove(object sender, MouseEventArgs e)
+        private void PreviewPicture_MouseMove(object sender, MouseEventArgs e)
         {
             if (this.IsMouseDown)
             {
@@ -372,13 +372,13 @@ namespace CLOCKDN
             }
         }
 
-        private void pictureBox1_MouseUp(object sender, MouseEventArgs e)
+        private void PreviewPicture_MouseUp(object sender, MouseEventArgs e)
         {
             this.IsMouseDown = false;
         }
         #endregion
 
-        private void pictureBox2_Click(object sender, EventArgs e)
+        private void ColorPictureFrom_Click(object sender, EventArgs e)
         {
             using (ColorDialog cd = new ColorDialog())
             {
@@ -395,7 +395,7 @@ namespace CLOCKDN
         /// <summary>
         /// フォントの書式変更テキストボックスに値をセット
         /// </summary>
-        private void listBox2_SelectedIndexChanged(object sender, EventArgs e)
+        private void FormatListBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             formatTextString.Text = formatText[FormatListBox.SelectedItem.ToString()];
         }
@@ -408,7 +408,7 @@ namespace CLOCKDN
         /// <summary>
         /// フォント色（グラデーション時）を設定
         /// </summary>
-        private void pictureBox1_Click(object sender, EventArgs e)
+        private void ColorPictureTo_Click(object sender, EventArgs e)
         {
             using (ColorDialog cd = new ColorDialog())
             {
