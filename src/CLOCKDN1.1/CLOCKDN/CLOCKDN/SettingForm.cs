@@ -121,11 +121,11 @@ namespace CLOCKDN
         /// <returns>サムネール画像</returns>
         private Image createThumbnail(Image image, int w, int h)
         {
-            float rw = (float)w / (float)image.Width;
-            float rh = (float)h / (float)image.Height;
+            float rw = (float)w / image.Width;
+            float rh = (float)h / image.Height;
             float ratio = Math.Min(rw, rh);
-            int width = (int)((float)image.Width * ratio);
-            int height = (int)((float)image.Height * ratio);
+            int width = (int)(image.Width * ratio);
+            int height = (int)(image.Height * ratio);
 
             return new Bitmap(image, width, height);
         }
