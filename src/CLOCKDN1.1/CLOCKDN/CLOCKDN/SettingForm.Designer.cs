@@ -65,7 +65,7 @@ namespace CLOCKDN
             this.FontNameListBox.Size = new System.Drawing.Size(177, 148);
             this.FontNameListBox.TabIndex = 4;
             this.FontNameListBox.DrawItem += new System.Windows.Forms.DrawItemEventHandler(FontNameListBox_DrawItem);
-            this.FontNameListBox.SelectedIndexChanged += new System.EventHandler(changeFormatPorcess);
+            this.FontNameListBox.SelectedIndexChanged += new System.EventHandler(changeFormatProcess);
             // 
             // labelFontName
             // 
@@ -147,7 +147,7 @@ namespace CLOCKDN
             this.formatTextString.TabIndex = 1;
             this.formatTextString.Text = "(-_-;)hh:mm:ss";
             this.formatTextString.Visible = false;
-            this.formatTextString.TextChanged += new System.EventHandler(changeFormatPorcess);
+            this.formatTextString.TextChanged += new System.EventHandler(changeFormatProcess);
             // 
             // labelSize
             // 
@@ -176,7 +176,7 @@ namespace CLOCKDN
             this.checkBoxFontBold.TabIndex = 11;
             this.checkBoxFontBold.Text = "太字";
             this.checkBoxFontBold.UseVisualStyleBackColor = true;
-            this.checkBoxFontBold.Click += new System.EventHandler(this.changeFormatPorcess);
+            this.checkBoxFontBold.Click += new System.EventHandler(this.changeFormatProcess);
             // 
             // labelFormat
             // 
@@ -217,7 +217,7 @@ namespace CLOCKDN
             this.FontSizetrackBar.TabIndex = 20;
             this.FontSizetrackBar.TickStyle = System.Windows.Forms.TickStyle.None;
             this.FontSizetrackBar.Value = 8;
-            this.FontSizetrackBar.Scroll += new System.EventHandler(changeFormatPorcess);
+            this.FontSizetrackBar.Scroll += new System.EventHandler(changeFormatProcess);
             // 
             // checkBoxFontItalic
             // 
@@ -228,7 +228,7 @@ namespace CLOCKDN
             this.checkBoxFontItalic.TabIndex = 21;
             this.checkBoxFontItalic.Text = "斜体";
             this.checkBoxFontItalic.UseVisualStyleBackColor = true;
-            this.checkBoxFontItalic.Click += new System.EventHandler(this.changeFormatPorcess);
+            this.checkBoxFontItalic.Click += new System.EventHandler(this.changeFormatProcess);
             // 
             // ColorPictureTo
             // 

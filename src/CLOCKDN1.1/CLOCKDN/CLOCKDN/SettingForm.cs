@@ -400,7 +400,7 @@ namespace CLOCKDN
             formatTextString.Text = formatText[FormatListBox.SelectedItem.ToString()];
         }
 
-        private void changeFormatPorcess(object sender, EventArgs e)
+        private void changeFormatProcess(object sender, EventArgs e)
         {
             changeFormat();
         }
